@@ -1,0 +1,492 @@
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Media.TextFormatting;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.IO;
+using System.Text;
+using System.Xml;
+using System;
+using XMLVerify;
+using System.Linq;
+
+namespace XMLVerify
+{
+    class MyTextBox : DockPanel, IView
+    {
+        private TextBox editor;
+        private WrapPanel wrapPanel;
+        private Label lRowNr, lColumnNr, lDatei;
+        private int active, id;
+        private bool bEditor;
+        private bool modified;
+        private string search = "";
+        private bool ignoreCase;
+        private int position;
+        private bool isXMLEditor;
+        SolidColorBrush foreground = Brushes.White;
+        SolidColorBrush background = Brushes.Black;
+
+        CModell modell;
+
+        public SolidColorBrush ForegroundColor
+        {
+            set {
+                foreground = value;
+                Basis.ErrorMsg("forground", "");
+                editor.Foreground = foreground;
+            }
+        }
+
+        public SolidColorBrush BackgroundColor
+        {
+            set {
+                background = value;
+                editor.Background = background;
+            }
+        }
+
+        public string Search
+        {
+            set { search = value; position = 0; }
+        }
+
+        public bool IgnoreCase
+        {
+            set { ignoreCase = value; position = 0; }
+        }
+
+        public bool isActive()
+        {
+            return active == id;
+        }
+
+        public bool Modified
+        {
+            get { return modified; }
+            set { modified = value; }
+        }
+
+        public bool WordWrap
+        {
+            get { return editor.TextWrapping == TextWrapping.Wrap; }
+            set { if (value) editor.TextWrapping = TextWrapping.Wrap; else editor.TextWrapping = TextWrapping.NoWrap; }
+        }
+
+        public string Text
+        {
+            get { return editor.Text; }
+            set { editor.Text = value; }
+        }
+
+        public void setFontsize(int size)
+        {
+            editor.FontSize = size;
+            if (bEditor)
+            {
+                lRowNr.FontSize = size;
+                lColumnNr.FontSize = size;
+                lDatei.FontSize = size;
+            }        
+        }
+
+        public MyTextBox(int id, bool bEditor, bool isXMLEditor)
+        {
+            this.bEditor = bEditor;
+            if(bEditor)
+                modell = CModell.getInstance();
+            else
+                modell = null;
+
+            LastChildFill = true;
+
+            this.HorizontalAlignment = HorizontalAlignment.Stretch;
+            this.VerticalAlignment = VerticalAlignment.Stretch;
+            editor = new TextBox();
+            editor.TextWrapping = TextWrapping.Wrap;
+            editor.AcceptsReturn = true;
+            editor.AcceptsTab = true;
+            editor.HorizontalScrollBarVisibility = ScrollBarVisibility.Visible;
+            editor.VerticalScrollBarVisibility = ScrollBarVisibility.Visible;
+            editor.IsReadOnly = !bEditor;
+
+            if (bEditor)
+            {
+                modell.addObserver(this);
+                this.isXMLEditor = isXMLEditor;
+                wrapPanel = new WrapPanel();
+                lRowNr = new Label();
+                lRowNr.Content = "Zeilennr: ";
+                lDatei = new Label();
+                lDatei.Content = "File: ";
+                lColumnNr = new Label();
+                lColumnNr.Content = "Column: ";
+                lRowNr.FontSize = 12;
+                lColumnNr.FontSize = 12;
+                lDatei.FontSize = 12;
+                lRowNr.Margin = new Thickness(0,0,10,0);
+                lColumnNr.Margin = new Thickness(0, 0, 10, 0);
+                wrapPanel.HorizontalAlignment = HorizontalAlignment.Stretch;
+                wrapPanel.Children.Add(lRowNr);
+                wrapPanel.Children.Add(lColumnNr);
+                wrapPanel.Children.Add(lDatei);
+                DockPanel wp1 = new DockPanel();
+                wp1.LastChildFill = true;
+                DockPanel.SetDock(wrapPanel, Dock.Bottom);
+                DockPanel.SetDock(editor, Dock.Top);
+                wp1.Children.Add(wrapPanel);
+                wp1.Children.Add(editor);
+                this.Children.Add(wp1);
+            }
+            else
+            {
+                this.Children.Add(editor);
+            }
+            
+            this.id = id;
+
+            editor.FontSize = 12;
+            editor.FontFamily = new FontFamily("Courier New");
+            editor.MaxLength = 327670;
+
+            editor.LostFocus += new System.Windows.RoutedEventHandler(textBox1_LostFocus);
+            editor.GotFocus += new System.Windows.RoutedEventHandler(textBox1_GotFocus);
+            editor.TextChanged += new System.Windows.Controls.TextChangedEventHandler(textBox1_TextChanged);
+            editor.KeyDown += new System.Windows.Input.KeyEventHandler(textBox1_KeyDown);
+            editor.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(textBox1_PreviewKeyDown);
+            setColors();
+        }
+
+        public void setColors()
+        {
+            SingVar sing = SingVar.getInstance();
+            editor.Foreground = new SolidColorBrush(Color.FromRgb((byte)sing.FontcolorRed, (byte)sing.FontcolorGreen, (byte)sing.FontcolorBlue));
+            editor.Background = new SolidColorBrush(Color.FromRgb((byte)sing.BGcolorRed, (byte)sing.BGcolorGreen, (byte)sing.BGcolorBlue));
+            if (wrapPanel != null)
+            {
+                wrapPanel.Background = new SolidColorBrush(Color.FromRgb((byte)sing.BGcolorRed, (byte)sing.BGcolorGreen, (byte)sing.BGcolorBlue));
+            }
+
+            if (lRowNr != null)
+            {
+                lRowNr.Foreground = new SolidColorBrush(Color.FromRgb((byte)sing.FontcolorRed, (byte)sing.FontcolorGreen, (byte)sing.FontcolorBlue));
+                lRowNr.Background = new SolidColorBrush(Color.FromRgb((byte)sing.BGcolorRed, (byte)sing.BGcolorGreen, (byte)sing.BGcolorBlue));
+            }
+
+            if (lColumnNr != null)
+            {
+                lColumnNr.Foreground = new SolidColorBrush(Color.FromRgb((byte)sing.FontcolorRed, (byte)sing.FontcolorGreen, (byte)sing.FontcolorBlue));
+                lColumnNr.Background = new SolidColorBrush(Color.FromRgb((byte)sing.BGcolorRed, (byte)sing.BGcolorGreen, (byte)sing.BGcolorBlue));
+            }
+
+            if (lDatei != null)
+            {
+                lDatei.Foreground = new SolidColorBrush(Color.FromRgb((byte)sing.FontcolorRed, (byte)sing.FontcolorGreen, (byte)sing.FontcolorBlue));
+                lDatei.Background = new SolidColorBrush(Color.FromRgb((byte)sing.BGcolorRed, (byte)sing.BGcolorGreen, (byte)sing.BGcolorBlue));
+            }
+        }
+
+        public void ClearUndo()
+        {
+            do { } while (editor.Undo());
+        }
+
+         protected void textBox1_PreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Tab)
+            {
+                int numberOfSpaces = 2;
+                string spaces = new string(' ', numberOfSpaces);
+                int pos = editor.CaretIndex;
+                editor.Text = editor.Text.Insert(pos, spaces);
+                editor.CaretIndex = pos + numberOfSpaces;
+                e.Handled = true;
+            }
+        }
+
+        public void setLineNummer()
+        {
+            int pos = editor.CaretIndex;
+            int linenr = editor.GetLineIndexFromCharacterIndex(pos) + 1;
+            int totallines = editor.GetCharacterIndexFromLineIndex(linenr - 1);
+            lRowNr.Content = "Zl: " + linenr.ToString();
+            int colnr = editor.SelectionStart - totallines + 1;
+            lColumnNr.Content = "Sp: " + colnr.ToString();
+        }
+
+        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        // Lost Focus
+        private void textBox1_LostFocus(object sender, RoutedEventArgs e)
+        {
+            if (active == id) active = 0;
+        }
+
+        // Gotten Focus
+        private void textBox1_GotFocus(object sender, RoutedEventArgs e)
+        {
+            active = id;
+        }
+
+
+        private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (bEditor)
+            {
+                modified = true;
+                if (isXMLEditor)
+                    modell.EditXMLText = editor.Text;
+                else
+                    modell.EditXSDText = editor.Text;
+            }
+        }
+
+        public void update()
+        {
+            loadFile();
+        }
+
+        public void redoClick()
+        {
+            editor.Redo();
+        }
+
+        public void undoClick()
+        {
+            editor.Undo();
+        }
+
+        public void loadFile()
+        {
+            if (isXMLEditor)
+            {
+                modell.loadFileXML();
+                lDatei.Content = Basis.getFilename(modell.FilenameXML).Replace("_", "__");
+                editor.Text = modell.EditXMLText;
+                modell.XMLModified = false;
+            }
+            else
+            {
+                modell.loadFileXSD();
+                lDatei.Content = Basis.getFilename(modell.FilenameXSD).Replace("_", "__");
+                editor.Text = modell.EditXSDText;
+                modell.XSDModified = false;
+            }
+
+        }
+
+        public void Copy()
+        {
+            editor.Copy();
+        }
+
+        public void Cut()
+        {
+            editor.Cut();
+        }
+
+        public void Paste()
+        {
+            editor.Paste();
+        }
+
+        public void SelectAll()
+        {
+            editor.SelectAll();
+        }
+
+        public void searchText(string search, bool ignoreCase)
+        {
+            this.search = search;
+            this.ignoreCase = ignoreCase;
+            position = 0;
+            int pos;
+            if (this.ignoreCase)
+                pos = editor.Text.IndexOf(search, position, StringComparison.OrdinalIgnoreCase);
+            else
+                pos = editor.Text.IndexOf(search, position);
+            position = pos + 1;
+
+            if (pos >= 0)
+            {
+                editor.Select(pos, search.Length);
+                editor.SelectionStart = pos;
+            }
+            else
+                MessageBox.Show("Die Suche war nicht erfolgreich.\r\nSuchwert: " + search, "Suchen", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        }
+
+        public void searchAgain()
+        {
+            int pos;
+            if (ignoreCase)
+                pos = editor.Text.IndexOf(search, position, StringComparison.OrdinalIgnoreCase);
+            else
+                pos = editor.Text.IndexOf(search, position);
+            position = pos + 1;
+
+            if (pos >= 0)
+            {
+                editor.Select(pos, search.Length);
+                editor.SelectionStart = pos;
+            }
+        }
+        
+        public void prettyPrintXML()
+        {
+            StringBuilder sb = new StringBuilder();
+            int tableindex = 0;
+            var lines = Basis.getLines(editor.Text);
+            int maxLines = lines.Length;
+            string line;
+            int posS, posE;
+
+            for (int i = 0; i < maxLines; i++)
+            {
+                line = lines[i];
+                posS = line.IndexOf("<?");
+                if (posS >= 0)
+                {
+                    sb.AppendLine(line.Trim());
+                    continue;
+                }
+
+                if (line.IndexOf("<") < 0 && line.IndexOf("</") < 0)
+                {
+                    sb.AppendLine(line);
+                    continue;
+                }
+
+                posS = line.IndexOf("<");
+                posE = line.IndexOf("</");
+                if (posS == posE)
+                {
+                    sb.AppendLine(getTabs(tableindex) + line.Trim());
+                    tableindex--;
+                }
+                else
+                {
+                    if (posS >= 0)
+                    {
+                        tableindex++;
+                        sb.AppendLine(getTabs(tableindex) + line.Trim());
+                        if (posE >= 0)
+                            tableindex--;
+                    }
+                }
+            }
+            editor.Text = sb.ToString();
+            modified = true;
+        }
+
+
+        public void prettyPrintXML2()
+        {
+            StringBuilder sb = new StringBuilder();
+            string formatstring;
+
+            if (SingVar.getInstance().FormatTab)
+                formatstring = "\t";
+            else
+                formatstring = "  ";
+
+            using (XmlReader reader = XmlReader.Create(new StringReader(editor.Text)))
+            {
+                XmlWriterSettings wSettings = new XmlWriterSettings();
+                wSettings.Indent = true;
+                wSettings.IndentChars = formatstring;
+                using (XmlWriter writer = XmlWriter.Create(sb, wSettings))
+                {
+                    while (reader.Read())
+                    {
+                        switch (reader.NodeType)
+                        {
+                            case XmlNodeType.Element:
+                                writer.WriteStartElement(reader.Name);
+                                break;
+                            case XmlNodeType.Text:
+                                writer.WriteString(reader.Value);
+                                break;
+                            case XmlNodeType.ProcessingInstruction:
+                            case XmlNodeType.XmlDeclaration:
+                                writer.WriteProcessingInstruction(reader.Name, reader.Value);
+                                break;
+                            case XmlNodeType.Comment:
+                                writer.WriteComment(reader.Value);
+                                break;
+                            case XmlNodeType.EndElement:
+                                writer.WriteFullEndElement();
+                                break;
+                        }
+                    }
+                }
+            }
+
+            editor.Text = sb.ToString();
+            modified = true;
+        }
+
+        private string getTabs(int tablength)
+        {
+            string formatstring;
+            if (SingVar.getInstance().FormatTab)
+                formatstring = "\t";
+            else
+                formatstring = "  ";
+            
+            string tabstring = "";
+            for (int i = 0; i < tablength; i++)
+                tabstring += formatstring;
+            return tabstring;
+        }
+
+        public void prettyPrintXSD()
+        {
+            StringBuilder sb = new StringBuilder();
+            int tableindex = 0;
+            var lines = Basis.getLines(editor.Text);
+            int maxLines = lines.Length;
+            string line;
+            int posS, posE;
+
+            for (int i = 0; i < maxLines; i++)
+            {
+                line = lines[i];
+                if (line.IndexOf("<?") >= 0)
+                {
+                    sb.AppendLine(line.Trim());
+                    continue;
+                }
+
+                if (line.IndexOf("</") >= 0)
+                {
+                    tableindex--;
+                    if (line.IndexOf("</xsd:schema>") >= 0)
+                        sb.AppendLine("");
+                    sb.AppendLine(getTabs(tableindex) + line.Trim());
+                    continue;
+                }
+
+                posS = line.IndexOf("<");
+                posE = line.IndexOf("/>");
+                if (posS >= 0)
+                {
+                    if (line.IndexOf("<xsd:complexType") >= 0 || line.IndexOf("<xsd:simpleType") >= 0)
+                    {
+                        // if the previous Line not <xsd:element then insert empty line
+                        if (i > 0 && lines[i - 1].IndexOf("<xsd:element") < 0)
+                            sb.AppendLine();
+                    }
+                    sb.AppendLine(getTabs(tableindex) + line.Trim());
+                    if (posE < 0)
+                        tableindex++;
+                }
+            }
+            editor.Text = sb.ToString();
+            modified = true;
+        }
+    }
+}
