@@ -368,12 +368,12 @@ namespace XMLVerify {
 						newFilenameXSD=Basis.changeFilenameExt(newfilename,"dtd");
 						this.modell.FilenameXSD = newFilenameXSD;
 						String filenameDTD=Basis.getFilename(newFilenameXSD);
-						editXMLText=editXMLText.Replace(filenameXSD,filenameDTD);
+						editXMLText=editXMLText.Replace(Basis.getFilename(filenameXSD),filenameDTD);
 					} else if(filenameext.Equals("xsd")) {
 						newFilenameXSD=Basis.changeFilenameExt(newfilename,"xsd");
 						this.modell.FilenameXSD = newFilenameXSD;
 						String filenameXSD0=Basis.getFilename(newFilenameXSD);
-						editXMLText=editXMLText.Replace(filenameXSD,filenameXSD0);
+						editXMLText=editXMLText.Replace(Basis.getFilename(filenameXSD),filenameXSD0);
 					} else {
 						Basis.ErrorMsg("Falsche Dateierweiterung in SavaAs: "+ filenameext,"Fehler");
 					}
@@ -445,10 +445,10 @@ namespace XMLVerify {
 				this.editXSD.IgnoreCase = this.ignoreCase;
 				switch(actualEditor) {
 					case 1:
-						this.editXML.searchText(this.search, this.ignoreCase);
+						this.editXML.searchText(this.search, this.ignoreCase, fd.WholeWord, fd.SearchBackward);
 						break;
 					case 2:
-						this.editXSD.searchText(this.search, this.ignoreCase);
+						this.editXSD.searchText(this.search, this.ignoreCase, fd.WholeWord, fd.SearchBackward);
 						break;
 					default:
 						MessageBox.Show("Es war kein Editor aktiviert\r\nBitte in einen Editor klicken", "Suchen", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -579,7 +579,6 @@ namespace XMLVerify {
 			this.modell.saveAllFile(true, true);
 			this.editError.Text = "Validationnumber: " + (++this.validationnumber)+"\r\n";
 			if(Basis.getFilenameExt(this.modell.FilenameXSD).ToLower().Equals("dtd")) {
-				this.checkXML();
 				this.checkXMLDTD();
 				return;
 			}
@@ -689,6 +688,7 @@ namespace XMLVerify {
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.ValidationType = ValidationType.DTD;
 			settings.DtdProcessing=DtdProcessing.Parse;
+			settings.XmlResolver = new XmlUrlResolver();
 			bool terminated=false;
 
 			using (XmlReader reader=XmlReader.Create(CModell.getInstance().FilenameXML,settings)) {

@@ -22,6 +22,8 @@ namespace XMLVerify
         private bool modified;
         private string search = "";
         private bool ignoreCase;
+        private bool wholeWord;
+        private bool searchBackward;
         private int position;
         private bool isXMLEditor;
         SolidColorBrush foreground = Brushes.White;
@@ -297,17 +299,14 @@ namespace XMLVerify
             editor.SelectAll();
         }
 
-        public void searchText(string search, bool ignoreCase)
+        public void searchText(string search, bool ignoreCase, bool wholeWord, bool searchBackward)
         {
             this.search = search;
             this.ignoreCase = ignoreCase;
-            position = 0;
-            int pos;
-            if (this.ignoreCase)
-                pos = editor.Text.IndexOf(search, position, StringComparison.OrdinalIgnoreCase);
-            else
-                pos = editor.Text.IndexOf(search, position);
-            position = pos + 1;
+            this.wholeWord = wholeWord;
+            this.searchBackward = searchBackward;
+            position = searchBackward ? editor.Text.Length : 0;
+            int pos = findNext();
 
             if (pos >= 0)
             {
@@ -321,18 +320,38 @@ namespace XMLVerify
 
         public void searchAgain()
         {
-            int pos;
-            if (ignoreCase)
-                pos = editor.Text.IndexOf(search, position, StringComparison.OrdinalIgnoreCase);
-            else
-                pos = editor.Text.IndexOf(search, position);
-            position = pos + 1;
+            int pos = findNext();
 
             if (pos >= 0)
             {
                 editor.Select(pos, search.Length);
                 editor.SelectionStart = pos;
             }
+        }
+
+        // next hit from position on, forward or backward; after the last hit it starts again
+        private int findNext()
+        {
+            string text = editor.Text;
+            StringComparison comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            int step = searchBackward ? -1 : 1;
+            int pos = searchBackward ? Math.Min(position, text.Length - search.Length) : position;
+            for (; pos >= 0 && pos + search.Length <= text.Length; pos += step)
+            {
+                if (string.Compare(text, pos, search, 0, search.Length, comparison) == 0
+                    && (!wholeWord || (!isWordChar(text, pos - 1) && !isWordChar(text, pos + search.Length))))
+                {
+                    position = pos + step;
+                    return pos;
+                }
+            }
+            position = searchBackward ? text.Length : 0;
+            return -1;
+        }
+
+        private bool isWordChar(string text, int index)
+        {
+            return index >= 0 && index < text.Length && (char.IsLetterOrDigit(text[index]) || text[index] == '_');
         }
         
         public void prettyPrintXML()

@@ -61,6 +61,20 @@ namespace XMLVerify
             get { return (chkNotIgnoreCase.IsChecked == false); }
         }
         /// <summary>
+        /// WholeWord auf der Box
+        /// </summary>
+        public bool WholeWord
+        {
+            get { return (chkWholeWord.IsChecked == true); }
+        }
+        /// <summary>
+        /// SearchBackward auf der Box
+        /// </summary>
+        public bool SearchBackward
+        {
+            get { return (chkSearchDirection.IsChecked == true); }
+        }
+        /// <summary>
         /// verlasse mit OK
         /// </summary>
         /// <param name="sender"></param>

@@ -938,6 +938,11 @@ namespace XMLVerify
             showHelp(13);
         }
 
+        private void mnClose_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
         void saveFont2Registry()
         {
             if (mnFont8pg.IsChecked)

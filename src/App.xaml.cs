@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace XMLVerify
+{
+    /// <summary>
+    /// Interaktionslogik für App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}
