@@ -133,28 +133,30 @@ namespace XMLVerify
             }
         }
 
-        public void checkFile1()
+        public bool checkFile1() // false: Cancel, the new file must not be loaded
         {
             if (bXMLModified)
             {
                 MessageBoxResult res;
                 res = Basis.readYesNoCancel("Sollen die Änderungen im XML-Editor gespeichert werden?", "Neue Datei laden");
-                if (res == MessageBoxResult.Cancel) return;
+                if (res == MessageBoxResult.Cancel) return false;
                 if (res == MessageBoxResult.Yes)
                     saveAllFile(true, false);
             }
+            return true;
         }
 
-        public void checkFile2()
+        public bool checkFile2()
         {
             if (bXSDModified)
             {
                 MessageBoxResult res;
                 res = Basis.readYesNoCancel("Sollen die Änderungen im XSD-EDitor gespeichert werden?", "Neue Datei laden");
-                if (res == MessageBoxResult.Cancel) return;
+                if (res == MessageBoxResult.Cancel) return false;
                 if (res == MessageBoxResult.Yes)
                     saveAllFile(false, true);
             }
+            return true;
         }
 
         private string filenameXML = "";

@@ -211,8 +211,8 @@ namespace XMLVerify {
 			bool? r = fd.ShowDialog();
 			if (r == true) {
 				// Vor neu Laden des Files alten Inhalt abspeichern
-				this.modell.checkFile1();
-				this.modell.checkFile2();
+				if (!this.modell.checkFile1() || !this.modell.checkFile2())
+					return;
 				
 				this.modell.FilenameXML = fd.FileName.ToString();
 				this.modell.FilenameXSD = Basis.changeFilenameExt(this.modell.FilenameXML, "xsd");
@@ -277,7 +277,7 @@ namespace XMLVerify {
 
 		private void mnRecentFileList_Click(object sender, RoutedEventArgs e) {
 			String fname = ((MenuItem)e.Source).Header.ToString();
-			if (File.Exists(fname)) {
+			if (File.Exists(fname) && this.modell.checkFile1() && this.modell.checkFile2()) {
 				this.modell.FilenameXML = fname;
 				this.modell.notifyObservers();
 				this.filelistLeft.setPath();
@@ -296,6 +296,8 @@ namespace XMLVerify {
 			fd.RestoreDirectory = true;
 			bool? r = fd.ShowDialog();
 			if (r == true) {
+				if (!this.modell.checkFile1() || !this.modell.checkFile2())
+					return;
 				this.modell.FilenameXML = fd.FileName.ToString();
 				this.modell.notifyObservers();
 				this.insertIntoFilelist(fd.FileName.ToString());
@@ -313,6 +315,8 @@ namespace XMLVerify {
 			fd.RestoreDirectory = true;
 			bool? r = fd.ShowDialog();
 			if (r == true) {
+				if (!this.modell.checkFile2())
+					return;
 				String fn = fd.FileName.ToString();
 				this.modell.FilenameXSD = fn;
 				this.editXSD.loadFile();
@@ -330,6 +334,8 @@ namespace XMLVerify {
 			fd.RestoreDirectory = true;
 			bool? r = fd.ShowDialog();
 			if (r == true) {
+				if (!this.modell.checkFile2())
+					return;
 				String fn = fd.FileName.ToString();
 				this.modell.FilenameXSD = fn;
 				this.editXSD.loadFile();
@@ -730,6 +736,8 @@ namespace XMLVerify {
 			String sError = string.Empty;
 			try {
 				XDocument doc = XDocument.Parse(this.editXSD.Text);
+				set.Add(null, XmlReader.Create(new StringReader(this.editXSD.Text)));
+				set.Compile();
 				bool errors = false;
 				doc.Validate(set, (o, err) => {
 				                      sError = err.Message;

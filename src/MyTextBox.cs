@@ -190,7 +190,8 @@ namespace XMLVerify
 
         public void ClearUndo()
         {
-            do { } while (editor.Undo());
+            editor.IsUndoEnabled = false; // clears the undo history, the text stays
+            editor.IsUndoEnabled = true;
         }
 
          protected void textBox1_PreviewKeyDown(object sender, KeyEventArgs e)
@@ -392,7 +393,7 @@ namespace XMLVerify
                     {
                         tableindex++;
                         sb.AppendLine(getTabs(tableindex) + line.Trim());
-                        if (posE >= 0)
+                        if (posE >= 0 || line.IndexOf("/>") >= 0)
                             tableindex--;
                     }
                 }
@@ -424,7 +425,10 @@ namespace XMLVerify
                         switch (reader.NodeType)
                         {
                             case XmlNodeType.Element:
-                                writer.WriteStartElement(reader.Name);
+                                writer.WriteStartElement(reader.Prefix, reader.LocalName, reader.NamespaceURI);
+                                writer.WriteAttributes(reader, true);
+                                if (reader.IsEmptyElement)
+                                    writer.WriteEndElement();
                                 break;
                             case XmlNodeType.Text:
                                 writer.WriteString(reader.Value);
@@ -482,7 +486,8 @@ namespace XMLVerify
 
                 if (line.IndexOf("</") >= 0)
                 {
-                    tableindex--;
+                    if (line.IndexOf("</") == line.IndexOf("<")) // no opening tag before it on this line
+                        tableindex--;
                     if (line.IndexOf("</xsd:schema>") >= 0)
                         sb.AppendLine("");
                     sb.AppendLine(getTabs(tableindex) + line.Trim());

@@ -88,16 +88,27 @@ namespace XMLVerify
                 listbox.Items.Add(new FileObject("..", false, true));
             lPath.Content = "Akt. Dir: " + Basis.getLastPath(path);
             lPath.ToolTip = path;
-            string[] dirs = Directory.GetDirectories(path);
-            foreach (string dir in dirs)
+            try
             {
-                listbox.Items.Add(new FileObject(Basis.getFilename(dir), true, false));
-            }
+                string[] dirs = Directory.GetDirectories(path);
+                foreach (string dir in dirs)
+                {
+                    listbox.Items.Add(new FileObject(Basis.getFilename(dir), true, false));
+                }
 
-            string[] files = Directory.GetFiles(path, "*.xml");
-            foreach (string file in files)
+                string[] files = Directory.GetFiles(path, "*.xml");
+                foreach (string file in files)
+                {
+                    listbox.Items.Add(new FileObject(Basis.getFilename(file), false, false));
+                }
+            }
+            catch (IOException e)
             {
-                listbox.Items.Add(new FileObject(Basis.getFilename(file), false, false));
+                Basis.ErrorMsg(e.Message, "Fehler");
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                Basis.ErrorMsg(e.Message, "Fehler");
             }
         }
 
@@ -125,8 +136,8 @@ namespace XMLVerify
             else
             {
                 CModell modell = CModell.getInstance();
-                modell.checkFile1();
-                modell.checkFile2();
+                if (!modell.checkFile1() || !modell.checkFile2())
+                    return;
                 modell.FilenameXML = path + selectedFileObject.name;
                 modell.notifyObservers();
             }
@@ -141,8 +152,8 @@ namespace XMLVerify
                 path = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             else if (selectedValue.Equals("Downloads"))
             {
-                path = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-                path = path.Replace("Desktop", "Downloads");
+                path = System.Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+                path = System.IO.Path.Combine(path, "Downloads");
 
             }
             else

@@ -174,8 +174,8 @@ namespace XMLVerify
             else
             {
                 CModell modell = CModell.getInstance();
-                modell.checkFile1();
-                modell.checkFile2();
+                if (!modell.checkFile1() || !modell.checkFile2())
+                    return;
                 modell.FilenameXML = path + selectedFileObject.name;
                 modell.notifyObservers();
                 SingVar.insertIntoFilelist(modell.FilenameXML);
@@ -238,7 +238,14 @@ namespace XMLVerify
                     }
                     if (Directory.Exists(filename))
                     {
-                        Directory.Delete(filename);
+                        try
+                        {
+                            Directory.Delete(filename);
+                        }
+                        catch (IOException e)
+                        {
+                            Basis.ErrorMsg(e.Message, "Fehler");
+                        }
                     }
 
 
@@ -256,7 +263,7 @@ namespace XMLVerify
 
                 string filenameNew;
                 Basis.splitFilename(oldFile, out path, out filenameNew);
-                FRenameWindow win = new FRenameWindow(parent, filenameNew,false);
+                FRenameWindow win = new FRenameWindow(parent, filenameNew, fo.isDir);
                 win.ShowDialog();
                 if (win.Retcode)
                 {
@@ -270,7 +277,17 @@ namespace XMLVerify
                     {
                         newFile = path + s;
                     }
-                    File.Move(oldFile, newFile);
+                    try
+                    {
+                        if (fo.isDir)
+                            Directory.Move(oldFile, newFile);
+                        else
+                            File.Move(oldFile, newFile);
+                    }
+                    catch (IOException e)
+                    {
+                        Basis.ErrorMsg(e.Message, "Fehler");
+                    }
                 }
             }
         }
@@ -282,16 +299,30 @@ namespace XMLVerify
                 listbox.Items.Add(new FileObject("..", false, true));
             lPath.Content = "Akt. Dir: " + Basis.getLastPath(path);
             lPath.ToolTip = path;
-            string[] dirs = Directory.GetDirectories(path);
-            foreach (string dir in dirs)
+            try
             {
-                listbox.Items.Add(new FileObject(Basis.getFilename(dir), true, false));
-            }
+                string[] dirs = Directory.GetDirectories(path);
+                foreach (string dir in dirs)
+                {
+                    listbox.Items.Add(new FileObject(Basis.getFilename(dir), true, false));
+                }
 
-            string[] files = Directory.GetFiles(path, "*.xml");
-            foreach (string file in files)
+                string[] files = Directory.GetFiles(path, "*.xml");
+                foreach (string file in files)
+                {
+                    listbox.Items.Add(new FileObject(Basis.getFilename(file), false, false));
+                }
+                setFileWatcher(path);
+            }
+            catch (IOException e)
             {
-                listbox.Items.Add(new FileObject(Basis.getFilename(file), false, false));
+                fsw.EnableRaisingEvents = false;
+                Basis.ErrorMsg(e.Message, "Fehler");
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                fsw.EnableRaisingEvents = false;
+                Basis.ErrorMsg(e.Message, "Fehler");
             }
             listbox.AlternationCount = 2;
         }
@@ -332,8 +363,8 @@ namespace XMLVerify
                 path = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             else if (selectedValue.Equals("Downloads"))
             {
-                path = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-                path = path.Replace("Desktop", "Downloads");
+                path = System.Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+                path = System.IO.Path.Combine(path, "Downloads");
 
             }
             else

@@ -475,7 +475,7 @@ namespace XMLVerify
                     s += "\r\n";
                     s += "Samples:\r\n";
                     s += "<student xml:space=\"preserve\">\r\n";
-                    s += "    <student> Hans   Hugo   Müller  Lüdenscheidt</test>\r\n";
+                    s += "    <student> Hans   Hugo   Müller  Lüdenscheidt</student>\r\n";
                     s += "</student>\r\n";
                     s += "\r\n";
                     s += "<signature xml:space=\"default\">-Alix</signature>\r\n";
@@ -757,7 +757,7 @@ namespace XMLVerify
                     s += "              <xsd:element name=\"vorname\" type=\"xsd:string\" />\r\n";
                     s += "              <xsd:element name=\"nachname\" type=\"xsd:string\" />\r\n";
                     s += "              <xsd:element name=\"matrnr\" type=\"matrnrType\" />\r\n";
-                    s += "              <xsd:element name=\"fb\" type=\"fbTyp\" />\r\n";
+                    s += "              <xsd:element name=\"fb\" type=\"fbType\" />\r\n";
                     s += "     </xsd:sequence>\r\n";
                     s += "</xsd:complexType>\r\n";
                     s += "\r\n";
@@ -798,7 +798,7 @@ namespace XMLVerify
                     s += "XSD-Datei:\r\n";
                     s += "\r\n";
                     s += "<?xml version=\"1.0\" encoding=\"utf-8\" ?>\r\n";
-                    s += "<xsd:schema elementFormDefault=\"qualified\" xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">\r\n";
+                    s += "<xsd:schema elementFormDefault=\"qualified\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n";
                     s += "  <xsd:complexType name=\"NameType\">\r\n";
                     s += "    <xsd:sequence>\r\n";
                     s += "      <xsd:element name=\"Forename\" type=\"xsd:string\" />\r\n";
