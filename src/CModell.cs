@@ -133,7 +133,7 @@ namespace XMLVerify
             }
         }
 
-        public bool checkFile1() // false: Cancel, the new file must not be loaded
+        public bool checkFileXML() // false: Cancel, the new file must not be loaded
         {
             if (bXMLModified)
             {
@@ -146,7 +146,7 @@ namespace XMLVerify
             return true;
         }
 
-        public bool checkFile2()
+        public bool checkFileXSD()
         {
             if (bXSDModified)
             {

@@ -211,7 +211,7 @@ namespace XMLVerify {
 			bool? r = fd.ShowDialog();
 			if (r == true) {
 				// Vor neu Laden des Files alten Inhalt abspeichern
-				if (!this.modell.checkFile1() || !this.modell.checkFile2())
+				if (!this.modell.checkFileXML() || !this.modell.checkFileXSD())
 					return;
 				
 				this.modell.FilenameXML = fd.FileName.ToString();
@@ -277,7 +277,7 @@ namespace XMLVerify {
 
 		private void mnRecentFileList_Click(object sender, RoutedEventArgs e) {
 			String fname = ((MenuItem)e.Source).Header.ToString();
-			if (File.Exists(fname) && this.modell.checkFile1() && this.modell.checkFile2()) {
+			if (File.Exists(fname) && this.modell.checkFileXML() && this.modell.checkFileXSD()) {
 				this.modell.FilenameXML = fname;
 				this.modell.notifyObservers();
 				this.filelistLeft.setPath();
@@ -296,7 +296,7 @@ namespace XMLVerify {
 			fd.RestoreDirectory = true;
 			bool? r = fd.ShowDialog();
 			if (r == true) {
-				if (!this.modell.checkFile1() || !this.modell.checkFile2())
+				if (!this.modell.checkFileXML() || !this.modell.checkFileXSD())
 					return;
 				this.modell.FilenameXML = fd.FileName.ToString();
 				this.modell.notifyObservers();
@@ -315,7 +315,7 @@ namespace XMLVerify {
 			fd.RestoreDirectory = true;
 			bool? r = fd.ShowDialog();
 			if (r == true) {
-				if (!this.modell.checkFile2())
+				if (!this.modell.checkFileXSD())
 					return;
 				String fn = fd.FileName.ToString();
 				this.modell.FilenameXSD = fn;
@@ -334,7 +334,7 @@ namespace XMLVerify {
 			fd.RestoreDirectory = true;
 			bool? r = fd.ShowDialog();
 			if (r == true) {
-				if (!this.modell.checkFile2())
+				if (!this.modell.checkFileXSD())
 					return;
 				String fn = fd.FileName.ToString();
 				this.modell.FilenameXSD = fn;

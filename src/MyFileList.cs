@@ -136,7 +136,7 @@ namespace XMLVerify
             else
             {
                 CModell modell = CModell.getInstance();
-                if (!modell.checkFile1() || !modell.checkFile2())
+                if (!modell.checkFileXML() || !modell.checkFileXSD())
                     return;
                 modell.FilenameXML = path + selectedFileObject.name;
                 modell.notifyObservers();
