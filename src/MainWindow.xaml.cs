@@ -107,7 +107,7 @@ namespace XMLVerify {
 			this.CommandBindings.Add(new CommandBinding(MyCommands.FormatXSD, this.FormatXSDExecuted, this.CheckCanExecuted));
 			this.CommandBindings.Add(new CommandBinding(MyCommands.FormatXMLXSD, this.FormatXMLXSDExecuted, this.CheckCanExecuted));
 			this.CommandBindings.Add(new CommandBinding(MyCommands.Wordwrap, this.WordwrapExecuted, this.CheckCanExecuted));
-			this.CommandBindings.Add(new CommandBinding(MyCommands.StandardProfi, this.StandardProfiwrapExecuted, this.CheckCanExecuted));
+			this.CommandBindings.Add(new CommandBinding(MyCommands.StandardProfi, this.StandardProfiExecuted, this.CheckCanExecuted));
 			this.CommandBindings.Add(new CommandBinding(MyCommands.Optionen, this.OptionenExecuted, this.CheckCanExecuted));
 			this.CommandBindings.Add(new CommandBinding(MyCommands.ProgInfo, this.ProgInfoExecuted, this.CheckCanExecuted));
 			System.Windows.Threading.DispatcherTimer dispatcherTimer = new System.Windows.Threading.DispatcherTimer();
@@ -521,7 +521,7 @@ namespace XMLVerify {
 			this.editXML.WordWrap = this.editXSD.WordWrap = singvar.WordWrap;
 		}
 
-		private void StandardProfiwrapExecuted(object sender, ExecutedRoutedEventArgs e) {
+		private void StandardProfiExecuted(object sender, ExecutedRoutedEventArgs e) {
 			ColumnDefinitionCollection cdc = this.splitContainer1.ColumnDefinitions;
 			GridLength width;
 			if (this.mnProfi.IsChecked) {
@@ -925,8 +925,8 @@ namespace XMLVerify {
 		
 		
 		private void showHelp(int nr) {
-			FShowHelp school = new FShowHelp(nr);
-			school.Show();
+			FShowHelp help = new FShowHelp(nr);
+			help.Show();
 		}
 		  		
 		
