@@ -151,11 +151,11 @@ namespace XMLVerify
             editor.FontFamily = new FontFamily("Courier New");
             editor.MaxLength = 327670;
 
-            editor.LostFocus += new System.Windows.RoutedEventHandler(textBox1_LostFocus);
-            editor.GotFocus += new System.Windows.RoutedEventHandler(textBox1_GotFocus);
-            editor.TextChanged += new System.Windows.Controls.TextChangedEventHandler(textBox1_TextChanged);
-            editor.KeyDown += new System.Windows.Input.KeyEventHandler(textBox1_KeyDown);
-            editor.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(textBox1_PreviewKeyDown);
+            editor.LostFocus += new System.Windows.RoutedEventHandler(editor_LostFocus);
+            editor.GotFocus += new System.Windows.RoutedEventHandler(editor_GotFocus);
+            editor.TextChanged += new System.Windows.Controls.TextChangedEventHandler(editor_TextChanged);
+            editor.KeyDown += new System.Windows.Input.KeyEventHandler(editor_KeyDown);
+            editor.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(editor_PreviewKeyDown);
             setColors();
         }
 
@@ -194,7 +194,7 @@ namespace XMLVerify
             editor.IsUndoEnabled = true;
         }
 
-         protected void textBox1_PreviewKeyDown(object sender, KeyEventArgs e)
+         protected void editor_PreviewKeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Tab)
             {
@@ -211,30 +211,30 @@ namespace XMLVerify
         {
             int pos = editor.CaretIndex;
             int linenr = editor.GetLineIndexFromCharacterIndex(pos) + 1;
-            int totallines = editor.GetCharacterIndexFromLineIndex(linenr - 1);
+            int lineStart = editor.GetCharacterIndexFromLineIndex(linenr - 1);
             lRowNr.Content = "Zl: " + linenr.ToString();
-            int colnr = editor.SelectionStart - totallines + 1;
+            int colnr = editor.SelectionStart - lineStart + 1;
             lColumnNr.Content = "Sp: " + colnr.ToString();
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void editor_KeyDown(object sender, KeyEventArgs e)
         {
         }
 
         // Lost Focus
-        private void textBox1_LostFocus(object sender, RoutedEventArgs e)
+        private void editor_LostFocus(object sender, RoutedEventArgs e)
         {
             if (active == id) active = 0;
         }
 
         // Gotten Focus
-        private void textBox1_GotFocus(object sender, RoutedEventArgs e)
+        private void editor_GotFocus(object sender, RoutedEventArgs e)
         {
             active = id;
         }
 
 
-        private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
+        private void editor_TextChanged(object sender, TextChangedEventArgs e)
         {
             if (bEditor)
             {
