@@ -214,7 +214,7 @@ namespace XMLVerify {
 				if (!this.modell.checkFileXML() || !this.modell.checkFileXSD())
 					return;
 				
-				this.modell.FilenameXML = fd.FileName.ToString();
+				this.modell.FilenameXML = fd.FileName;
 				this.modell.FilenameXSD = Basis.changeFilenameExt(this.modell.FilenameXML, "xsd");
 				FReadRoot dlg = new FReadRoot(this);
 				dlg.ShowDialog();
@@ -298,9 +298,9 @@ namespace XMLVerify {
 			if (r == true) {
 				if (!this.modell.checkFileXML() || !this.modell.checkFileXSD())
 					return;
-				this.modell.FilenameXML = fd.FileName.ToString();
+				this.modell.FilenameXML = fd.FileName;
 				this.modell.notifyObservers();
-				this.insertIntoFilelist(fd.FileName.ToString());
+				this.insertIntoFilelist(fd.FileName);
 			}
 		}
 		
@@ -317,8 +317,7 @@ namespace XMLVerify {
 			if (r == true) {
 				if (!this.modell.checkFileXSD())
 					return;
-				String fn = fd.FileName.ToString();
-				this.modell.FilenameXSD = fn;
+				this.modell.FilenameXSD = fd.FileName;
 				this.editXSD.loadFile();
 				
 			}
@@ -336,8 +335,7 @@ namespace XMLVerify {
 			if (r == true) {
 				if (!this.modell.checkFileXSD())
 					return;
-				String fn = fd.FileName.ToString();
-				this.modell.FilenameXSD = fn;
+				this.modell.FilenameXSD = fd.FileName;
 				this.editXSD.loadFile();
 			}
 		}
@@ -363,7 +361,7 @@ namespace XMLVerify {
 			bool? r = fd.ShowDialog();
 			if (r == true) {
 				// leftEditor saveAs
-				String newfilename = fd.FileName.ToString();
+				String newfilename = fd.FileName;
 				String editXMLText = this.editXML.Text;
 				String filenameXSD=this.modell.FilenameXSD;
 				this.modell.FilenameXML=newfilename;
@@ -617,16 +615,16 @@ namespace XMLVerify {
 				sError = "Fehler in der XML- oder XSD-Datei";
 				sError = sError + "\r\nLineNumber = " + exc.LineNumber.ToString();
 				sError = sError + "\r\nLinePosition = " + exc.LinePosition.ToString();
-				sError = sError + "\r\nZeile XML: " + Basis.getLine((int)exc.LineNumber, this.editXML.Text);
-				sError = sError + "\r\nZeile XSD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+				sError = sError + "\r\nZeile XML: " + Basis.getLine(exc.LineNumber, this.editXML.Text);
+				sError = sError + "\r\nZeile XSD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 				sError = sError+ "\r\nText: " + exc.Message ;
 				this.editError.Text = this.editError.Text + sError;
 				return false;
 			} catch (XmlException exc) {
 				sError = "Fehler in der XML- oder XSD-Datei";
 				sError = sError + "\r\nLineNumber = " + exc.LineNumber.ToString();
-				sError = sError + "\r\nZeile XML: " + Basis.getLine((int)exc.LineNumber, this.editXML.Text);
-				sError = sError + "\r\nZeile XSD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+				sError = sError + "\r\nZeile XML: " + Basis.getLine(exc.LineNumber, this.editXML.Text);
+				sError = sError + "\r\nZeile XSD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 				sError = sError + "\r\nLinePosition = " + exc.LinePosition.ToString();
 				sError = sError+ "\r\nText: " + exc.Message ;
 				this.editError.Text = this.editError.Text + sError;
@@ -661,8 +659,8 @@ namespace XMLVerify {
 				} catch (XmlException exc) {
 					sMessage = "Fehler in der XML- oder DTD-Datei";
 					sMessage = sMessage + "\r\nLineNumber = " + exc.LineNumber.ToString();
-					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine((int)exc.LineNumber, this.editXML.Text);
-					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine(exc.LineNumber, this.editXML.Text);
+					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 					sMessage = sMessage + "\r\nLinePosition = " + exc.LinePosition.ToString();
 					sMessage = sMessage + "\r\nText: " + exc.Message;
 					this.editError.Text = this.editError.Text + sMessage;
@@ -672,8 +670,8 @@ namespace XMLVerify {
 					sMessage = "Fehler in der XML- oder DTD-Datei";
 					sMessage = sMessage + "\r\nLineNumber = " + exc.LineNumber.ToString();
 					sMessage = sMessage + "\r\nLinePosition = " + exc.LinePosition.ToString();
-					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine((int)exc.LineNumber, this.editXML.Text);
-					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine(exc.LineNumber, this.editXML.Text);
+					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 					sMessage = sMessage + "\r\nText: " + exc.Message;
 					this.editError.Text = this.editError.Text + sMessage;
 				}
@@ -703,8 +701,8 @@ namespace XMLVerify {
 				} catch (XmlException exc) {
 					sMessage = "Fehler in der XML- oder DTD-Datei";
 					sMessage = sMessage + "\r\nLineNumber = " + exc.LineNumber.ToString();
-					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine((int)exc.LineNumber, this.editXML.Text);
-					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine(exc.LineNumber, this.editXML.Text);
+					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 					sMessage = sMessage + "\r\nLinePosition = " + exc.LinePosition.ToString();
 					sMessage = sMessage + "\r\nText: " + exc.Message;
 					this.editError.Text = this.editError.Text + sMessage;
@@ -714,8 +712,8 @@ namespace XMLVerify {
 					sMessage = "Fehler in der XML- oder DTD-Datei";
 					sMessage = sMessage + "\r\nLineNumber = " + exc.LineNumber.ToString();
 					sMessage = sMessage + "\r\nLinePosition = " + exc.LinePosition.ToString();
-					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine((int)exc.LineNumber, this.editXML.Text);
-					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+					sMessage = sMessage + "\r\nZeile XML: " + Basis.getLine(exc.LineNumber, this.editXML.Text);
+					sMessage = sMessage + "\r\nZeile DTD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 					sMessage = sMessage + "\r\nText: " + exc.Message;
 					this.editError.Text = this.editError.Text + sMessage;
 				}
@@ -755,7 +753,7 @@ namespace XMLVerify {
 				sError = "Fehler in der XSD-Datei";
 				sError = sError + "\r\nLineNumber = " + exc.LineNumber.ToString();
 				sError = sError + "\r\nLinePosition = " + exc.LinePosition.ToString();
-				sError = sError + "\r\nZeile XSD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+				sError = sError + "\r\nZeile XSD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 				sError = sError + "\r\nText: " + exc.Message;
 				this.editError.Text = this.editError.Text + sError;
 				return;
@@ -763,7 +761,7 @@ namespace XMLVerify {
 				sError = "Fehler in der XSD-Datei";
 				sError = sError + "\r\nLineNumber = " + exc.LineNumber.ToString();
 				sError = sError + "\r\nLinePosition = " + exc.LinePosition.ToString();
-				sError = sError + "\r\nZeile XSD: " + Basis.getLine((int)exc.LineNumber, this.editXSD.Text);
+				sError = sError + "\r\nZeile XSD: " + Basis.getLine(exc.LineNumber, this.editXSD.Text);
 				sError = sError + "\r\nText: " + exc.Message;
 				this.editError.Text = this.editError.Text + sError;
 			}
