@@ -37,12 +37,12 @@ namespace XMLVerify
 
                 OldFiles.getInstance().deleteFileFromOldFiles(filenameXML);// remove equals files
 
-                string filenameXSD1 = Basis.changeFilenameExt(value, "xsd");
-                if (File.Exists(filenameXSD1)) {
-                    filenameXSD_DTD = filenameXSD1; return; }
+                string filenameXSD = Basis.changeFilenameExt(value, "xsd");
+                if (File.Exists(filenameXSD)) {
+                    filenameXSD_DTD = filenameXSD; return; }
 
-                string filenameXSD2 = Basis.changeFilenameExt(value, "dtd");
-                if (File.Exists(filenameXSD2)) { filenameXSD_DTD = filenameXSD2; return; }
+                string filenameDTD = Basis.changeFilenameExt(value, "dtd");
+                if (File.Exists(filenameDTD)) { filenameXSD_DTD = filenameDTD; return; }
 
                 filenameXSD_DTD = "";
             }
