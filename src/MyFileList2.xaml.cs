@@ -261,9 +261,9 @@ namespace XMLVerify
                 string oldFile = path + fo.name;
 
 
-                string filenameNew;
-                Basis.splitFilename(oldFile, out path, out filenameNew);
-                FRenameWindow win = new FRenameWindow(parent, filenameNew, fo.isDir);
+                string oldName;
+                Basis.splitFilename(oldFile, out path, out oldName);
+                FRenameWindow win = new FRenameWindow(parent, oldName, fo.isDir);
                 win.ShowDialog();
                 if (win.Retcode)
                 {
