@@ -112,11 +112,11 @@ namespace XMLVerify
                     doc.XmlResolver = null;
                     doc.Load(filenameXML);
                     TreeViewItem parent = new TreeViewItem();
-                    parent.Header = doc.LastChild.LocalName;
+                    parent.Header = doc.DocumentElement.LocalName;
                     tree.Items.Add(parent);
                     parent.Foreground = Brushes.CornflowerBlue;
                     parent.Background = Brushes.LightYellow;
-                    insertNodes(parent, doc.LastChild);
+                    insertNodes(parent, doc.DocumentElement);
                     parent.ExpandSubtree();
                 }
             }
