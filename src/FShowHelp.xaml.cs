@@ -846,7 +846,7 @@ namespace XMLVerify
                     s += "XML: \r\n";
                     s += "<Person>\r\n";
                     s += "  <firstname id=\"id1\" > Mike </firstname>\r\n";
-                    s += "  <lastname id=\"id1\" > Smith </lastname>\r\n";
+                    s += "  <lastname id=\"id2\" > Smith </lastname>\r\n";
                     s += "</Person>\r\n";
                     s += "<Person>\r\n";
                     s += "  <firstname id=\"id3\" > Bill </firstname>\r\n";
