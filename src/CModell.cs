@@ -116,7 +116,7 @@ namespace XMLVerify
             {
                 FileStream fileStream = new FileStream(filenameXML, FileMode.Create);
                 StreamWriter streamWriter = new StreamWriter(fileStream);
-                streamWriter.WriteLine(editXMLText);
+                streamWriter.Write(editXMLText);
                 streamWriter.Close();
                 fileStream.Close();
                 bXMLModified = false;
@@ -126,7 +126,7 @@ namespace XMLVerify
             {
                 FileStream fileStream = new FileStream(filenameXSD_DTD, FileMode.Create);
                 StreamWriter streamWriter = new StreamWriter(fileStream);
-                streamWriter.WriteLine(editXSDText);
+                streamWriter.Write(editXSDText);
                 streamWriter.Close();
                 fileStream.Close();
                 bXSDModified = false;

@@ -26,6 +26,7 @@ namespace XMLVerify
             InitializeComponent();
 
             Owner = parent;
+            WindowStartupLocation = WindowStartupLocation.CenterOwner;
         }
 
         static private List<string> liste = new List<string>();
@@ -37,7 +38,6 @@ namespace XMLVerify
         /// <param name="e"></param>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            WindowStartupLocation = WindowStartupLocation.CenterOwner;
             foreach (string t in liste)
             {
                 cbSearchText.Items.Add(t);

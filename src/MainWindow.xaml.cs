@@ -152,9 +152,11 @@ namespace XMLVerify {
 				e.Handled=true;
 				if(e.Delta>0) {
 					this.fontsize+=2;
-					if(this.fontsize>58) this.fontsize=58;
+					if(this.fontsize==22 || this.fontsize==26) this.fontsize+=2;
+					if(this.fontsize>50) this.fontsize=50;
 				} else {
 					this.fontsize-=2;
+					if(this.fontsize==22 || this.fontsize==26) this.fontsize-=2;
 					if(this.fontsize<8) this.fontsize=8;
 				}
 				this.setFontsizeRegistry(this.fontsize);
@@ -268,7 +270,7 @@ namespace XMLVerify {
 				}
 			}
 			this.createMenuItem(this.mnRecentFiles, filename);
-			
+			SingVar.fileliste.Add(filename);
 		}
 
 		private void mnClearRegistryOldFiles_Click(object sender, RoutedEventArgs e) {
@@ -676,9 +678,9 @@ namespace XMLVerify {
 					this.editError.Text = this.editError.Text + sMessage;
 				}
 				if(terminated) {
-					sMessage = sMessage + "\r\nFehler in der XML-DTD-Datei: ";
+					sMessage = "\r\nFehler in der XML-DTD-Datei: ";
 				} else {
-					sMessage = sMessage + "\r\nXML-Datei ist valide: ";
+					sMessage = "\r\nXML-Datei ist valide: ";
 				}
 				this.editError.Text = this.editError.Text + sMessage;
 			
@@ -719,9 +721,9 @@ namespace XMLVerify {
 				}
 				
 				if(terminated) {
-					sMessage = sMessage + "\r\nFehler in der XML-DTD-Datei: ";
+					sMessage = "\r\nFehler in der XML-DTD-Datei: ";
 				} else {
-					sMessage = sMessage + "\r\nXML-Datei ist valide: ";
+					sMessage = "\r\nXML-Datei ist valide: ";
 				}
 				this.editError.Text = this.editError.Text + sMessage;
 			}

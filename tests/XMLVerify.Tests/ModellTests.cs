@@ -97,8 +97,8 @@ namespace XMLVerify.Tests
             Assert.True(modell.XSDModified);
 
             modell.saveAllFile(true, true);
-            Assert.Equal("<c>1</c>" + Environment.NewLine, File.ReadAllText(xml));
-            Assert.Equal("<xsd:schema/>" + Environment.NewLine, File.ReadAllText(xsd));
+            Assert.Equal("<c>1</c>", File.ReadAllText(xml));
+            Assert.Equal("<xsd:schema/>", File.ReadAllText(xsd));
             Assert.False(modell.XMLModified);
             Assert.False(modell.XSDModified);
         }
@@ -113,7 +113,7 @@ namespace XMLVerify.Tests
 
             modell.saveAllFile(true, true);
             Assert.Equal(new[] { xml }, Directory.GetFiles(dir));
-            Assert.Equal("<d/>" + Environment.NewLine, File.ReadAllText(xml));
+            Assert.Equal("<d/>", File.ReadAllText(xml));
         }
     }
 }
